@@ -32,6 +32,7 @@ public class CGPA : MonoBehaviour
     public void CalculateCGPA(){
         int i;
         double cgpa_display=0;
+        CalculateCredits();     // the branch may have been saved anew since Start
         // Stops at the first empty box, so only the leading run of filled semesters is weighted.
         // float.Parse throws on text that is not a number.
         for(i=0 ; i<8 && gpa[i].text!="" ; i++)
