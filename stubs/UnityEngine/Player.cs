@@ -15,7 +15,6 @@ namespace UnityEngine {
         public static void LoadScene(params GameObject[] sceneRoots) {
             roots = sceneRoots.ToList();
             routines.Clear();
-            time = 0;
             Frame(0, start: false);
         }
 

@@ -99,7 +99,7 @@ namespace UnityEngine {
     }
 
     public static class Application {
-        private static string path = System.IO.Path.Combine(
+        private static string path = Path.Combine(
             Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "GPA Calculator");
 
         /// <summary>The folder the save file goes to; it exists once read. The start or a test may point it elsewhere.</summary>
