@@ -89,12 +89,12 @@ public class Scene {
     /// <summary>One command of the user at now seconds; returns a line to print, or null.</summary>
     public string Do(string line, double now) {
         Player.Frame(now);
-        string said = Command(line.Trim().Split(' ', 2), now);
+        string said = Command(line.Trim().Split(' ', 2));
         Player.Frame(now);
         return said;
     }
 
-    private string Command(string[] words, double now) {
+    private string Command(string[] words) {
         string rest = words.Length > 1 ? words[1].Trim() : "";
         string[] args = rest.Split(' ', 2);
         string text = args.Length > 1 ? args[1] : "";
@@ -112,9 +112,7 @@ public class Scene {
             case "type":
                 if (!(Number(args[0], 8) is int field)) return "no semester " + args[0];
                 InputField input = manager.panel2.GetComponent<CGPA>().gpa[field];
-                if (!input.gameObject.activeInHierarchy) return "semester " + args[0] + " is not shown";
-                input.text = text;
-                return null;
+                return Run(input, () => input.text = text);
             case "grade":
                 return Number(args[0], 10) is int row ? Choose(manager.panel3.GetComponent<GPA>().grade[row], text) : "no paper row " + args[0];
         }
