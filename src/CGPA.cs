@@ -33,6 +33,8 @@ public class CGPA : MonoBehaviour
         int i;
         double cgpa_display=0;
         CalculateCredits();     // the branch may have been saved anew since Start
+        Total_CGPA = 0;         // a press that threw on non-numeric text left its partial sums
+        Total_Credits = 0;
         // Stops at the first empty box, so only the leading run of filled semesters is weighted.
         // float.Parse throws on text that is not a number.
         for(i=0 ; i<8 && gpa[i].text!="" ; i++)
@@ -42,8 +44,7 @@ public class CGPA : MonoBehaviour
             if(num > 10){           // above 10
                 Toast_String = "Dude Your GPA cannot be greater than 10 ";
                 Manager.GetComponent<ManagerScript>().Toast(Toast_String);
-                // Totals are fields that persist across calls, so every exit path must zero them
-                // or the next press would add onto stale sums.
+                // Totals are fields that persist across calls; each press zeroes them on entry and exit.
                 Total_CGPA = 0;
                 Total_Credits = 0;
                 return;
@@ -60,6 +61,9 @@ public class CGPA : MonoBehaviour
             // Stored per semester as it passes; a later out-of-range value returns early with
             // earlier entries already written but not saved.
             CGPA_Data[i] = Textnum;
+        }
+        for(int k=i ; k<8 ; k++){
+            if(gpa[k].text == "") CGPA_Data[k] = "";    // a cleared box drops its stored GPA
         }
         if(i==0){               // ask to input        
             Toast_String = "Dude Enter atleast one GPA";

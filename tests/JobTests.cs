@@ -89,7 +89,9 @@ public class JobTests : IDisposable {
 
     [Fact]
     public void CalculatingTheCgpaWeighsTheBranchCredits() {
-        string screen = Type("branch CSE", "save", "type 1 8", "type 2 9", "cgpa");
+        Type("branch CSE", "save", "type 1 8", "type 2 abc");
+        Assert.StartsWith("FormatException", scene.Do("cgpa", 0));
+        string screen = Type("type 2 9", "cgpa");
         Assert.Contains("CGPA = 8.5\n", screen);
         Assert.Contains("Saved Successfully", screen);
     }
@@ -130,10 +132,10 @@ public class JobTests : IDisposable {
 
     [Fact]
     public void TheNextLaunchRestoresTheSave() {
-        Type("branch CSE", "save", "type 1 8", "cgpa", "sem 6", "grade 4 B+", "gpa", "back");
+        Type("branch CSE", "save", "type 1 8", "type 2 9", "cgpa", "type 2", "cgpa", "sem 6", "grade 4 B+", "gpa", "back");
         Relaunch();
         string screen = scene.Screen();
-        Assert.StartsWith("panel2\n  CGPA = 8\n  (Calculate)\n  (Back)\n  sem1  [8]  (1)\n", screen);
+        Assert.StartsWith("panel2\n  CGPA = 8\n  (Calculate)\n  (Back)\n  sem1  [8]  (1)\n  sem2  []  (2)\n", screen);
         Assert.Equal("CSE", scene.manager.branch);
         screen = Type("sem 6");
         Assert.Contains("GPA = 9.52\n", screen);
