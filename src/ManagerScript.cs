@@ -63,8 +63,7 @@ public class ManagerScript : MonoBehaviour {
             panel2.SetActive(true);
         }
         else {
-            string j = "Dude Select your Branch";
-            Toast(j);
+            Toast("Dude Select your Branch");
         }
     }
     #endregion
