@@ -102,9 +102,9 @@ public class ManagerScript : MonoBehaviour {
     }
     public void SemSelected() {
         string on = EventSystem.current.currentSelectedGameObject.name;
-        // Subtracting 48 (the code of '0') turns the last character of the button name into its
-        // digit. Instantiator names the buttons "1" to "8", so "3" gives 51 - 48 = 3.
-        sem =on[on.Length-1]-48;
+        // Subtracting '0' turns the last character of the button name into its digit. Instantiator
+        // names the buttons "1" to "8", so "3" gives 3.
+        sem =on[on.Length-1]-'0';
         panel3.GetComponent<GPA>().PopulateList();
         panel2.SetActive(false);
         panel3.SetActive(true);
