@@ -1,4 +1,4 @@
-// One test for each job in the list of jobs, through the scene that the start builds, then the
+// One test for each job the scripts do, through the scene that the start builds, then the
 // error paths the jobs rest on. The scripts keep static state, so no two tests run at once.
 using System;
 using System.IO;
